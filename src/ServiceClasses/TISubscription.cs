@@ -302,7 +302,7 @@ namespace RALNOTOR.ServiceClasses
                 {
                     SubscribeResponse subscrobeResp = client.Subscribe(subScribe);
                     string SubscriptionID = subscrobeResp.SubscriptionID;
-                    string SubScriptionstatus = subscrobeResp.Status;
+                    string SubScriptionstatus = subscrobeResp.Status.Result;
 
                     lSubscriptions.Add(SubscriptionID);
                 }
@@ -335,7 +335,7 @@ namespace RALNOTOR.ServiceClasses
 
                     SubscribeResponse subscrobeResp = client.Subscribe(subScribe);
                     string SubscriptionID = subscrobeResp.SubscriptionID;
-                    string SubScriptionstatus = subscrobeResp.Status;
+                    string SubScriptionstatus = subscrobeResp.Status.Result;
 
                     lSubscriptions.Add(SubscriptionID);
                 }
@@ -371,7 +371,7 @@ namespace RALNOTOR.ServiceClasses
                 try
                 {
                     subScribe.SubscriptionID = s;
-                    string UnsubStatus = client.Unsubscribe(subScribe).Status;
+                    string UnsubStatus = client.Unsubscribe(subScribe).Status.Result;
                 }
                 catch (Exception ex)
                 {

@@ -28,7 +28,7 @@ namespace RALNOTOR.ServiceClasses
         /// </summary>
         public static void Finalize()
         {
-            _eventService?.Dispose();
+            ((IDisposable)_eventService)?.Dispose();
             _eventService = null;
 
             _kvkService = null;
@@ -71,7 +71,7 @@ namespace RALNOTOR.ServiceClasses
         private static void ConfigureHTTPSBindingNonBasic( BasicHttpBinding binding, TIKonnektorSDS TIKonnektorKonfig )
         {
             binding.Security.Mode = BasicHttpSecurityMode.Transport;
-            if( TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_CERT )
+            if( TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CERT )
             {
                 binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Certificate;
             }
@@ -226,7 +226,7 @@ namespace RALNOTOR.ServiceClasses
                     Result.ClientCredentials.UserName.UserName = TIKonnektorKonfig.UserName;
                     Result.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
                 }
-                else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_CERT)
+                else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CERT)
                 {
                     Result.ClientCredentials.ClientCertificate.Certificate = TIKonnektorKonfig.Certificate[0];
                 }
@@ -268,7 +268,7 @@ namespace RALNOTOR.ServiceClasses
                         _eventService.ClientCredentials.UserName.UserName = TIKonnektorKonfig.UserName;
                         _eventService.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;                    
                     }
-                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_CERT)
+                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CERT)
                     {
                         _eventService.ClientCredentials.ClientCertificate.Certificate = TIKonnektorKonfig.Certificate[0];
                     }                    
@@ -308,7 +308,7 @@ namespace RALNOTOR.ServiceClasses
                         _kvkService.ClientCredentials.UserName.UserName = TIKonnektorKonfig.UserName;
                         _kvkService.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
                     }
-                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_CERT)
+                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CERT)
                     {
                         _kvkService.ClientCredentials.ClientCertificate.Certificate = TIKonnektorKonfig.Certificate[0];
                     }
@@ -348,7 +348,7 @@ namespace RALNOTOR.ServiceClasses
                         _vsdService.ClientCredentials.UserName.UserName = TIKonnektorKonfig.UserName;
                         _vsdService.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
                     }
-                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_CERT)
+                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CERT)
                     {
                         _vsdService.ClientCredentials.ClientCertificate.Certificate = TIKonnektorKonfig.Certificate[0];
 
@@ -389,7 +389,7 @@ namespace RALNOTOR.ServiceClasses
                         _cardService.ClientCredentials.UserName.UserName = TIKonnektorKonfig.UserName;
                         _cardService.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;                    
                     }
-                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_CERT)
+                    else if (TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CERT)
                     {
                         _cardService.ClientCredentials.ClientCertificate.Certificate = TIKonnektorKonfig.Certificate[0];
                     }                    

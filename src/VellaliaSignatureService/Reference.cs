@@ -401,4 +401,520 @@ namespace RALNOTOR.VellaliaSignatureService {
         [System.ServiceModel.OperationContractAttribute(Action="http://ws.gematik.de/conn/SignatureService/v7.4#StopSignature", ReplyAction="*")]
         System.Threading.Tasks.Task<StopSignatureResponse1> StopSignatureAsync(StopSignatureRequest request);
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0")]
+    public partial class ContextType {
+        
+        private string mandantIdField;
+        
+        private string clientSystemIdField;
+        
+        private string workplaceIdField;
+        
+        private string userIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=0)]
+        public string MandantId {
+            get {
+                return this.mandantIdField;
+            }
+            set {
+                this.mandantIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=1)]
+        public string ClientSystemId {
+            get {
+                return this.clientSystemIdField;
+            }
+            set {
+                this.clientSystemIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=2)]
+        public string WorkplaceId {
+            get {
+                return this.workplaceIdField;
+            }
+            set {
+                this.workplaceIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=3)]
+        public string UserId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/SignatureService/v7.4")]
+    public partial class SignRequestOptionalInputs {
+        
+        private string signatureTypeField;
+        
+        private bool includeEContentField;
+        
+        private bool includeEContentSpecifiedField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oasis:names:tc:dss:1.0:core:schema", DataType="anyURI")]
+        public string SignatureType {
+            get {
+                return this.signatureTypeField;
+            }
+            set {
+                this.signatureTypeField = value;
+            }
+        }
+        
+        public bool IncludeEContent {
+            get {
+                return this.includeEContentField;
+            }
+            set {
+                this.includeEContentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IncludeEContentSpecified {
+            get {
+                return this.includeEContentSpecifiedField;
+            }
+            set {
+                this.includeEContentSpecifiedField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="DocumentType", Namespace="http://ws.gematik.de/conn/SignatureService/v7.4")]
+    public partial class DocumentType2 {
+        
+        private object itemField;
+        
+        private string iDField;
+        
+        private string refTypeField;
+        
+        private string shortTextField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Base64XML", typeof(byte[]), Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", DataType="base64Binary", Order=0)]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="ID")]
+        public string ID {
+            get {
+                return this.iDField;
+            }
+            set {
+                this.iDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="anyURI")]
+        public string RefType {
+            get {
+                return this.refTypeField;
+            }
+            set {
+                this.refTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ShortText {
+            get {
+                return this.shortTextField;
+            }
+            set {
+                this.shortTextField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/SignatureService/v7.4")]
+    public partial class SignRequest {
+        
+        private SignRequestOptionalInputs optionalInputsField;
+        
+        private DocumentType2 documentField;
+        
+        private bool includeRevocationInfoField;
+        
+        private string requestIDField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SignRequestOptionalInputs OptionalInputs {
+            get {
+                return this.optionalInputsField;
+            }
+            set {
+                this.optionalInputsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public DocumentType2 Document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public bool IncludeRevocationInfo {
+            get {
+                return this.includeRevocationInfoField;
+            }
+            set {
+                this.includeRevocationInfoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RequestID {
+            get {
+                return this.requestIDField;
+            }
+            set {
+                this.requestIDField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/SignatureService/v7.4")]
+    public partial class SignDocument {
+        
+        private string cardHandleField;
+        
+        private ContextType contextField;
+        
+        private TvMode tvModeField;
+        
+        private string jobNumberField;
+        
+        private SignRequest[] signRequestField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=0)]
+        public string CardHandle {
+            get {
+                return this.cardHandleField;
+            }
+            set {
+                this.cardHandleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0", Order=1)]
+        public ContextType Context {
+            get {
+                return this.contextField;
+            }
+            set {
+                this.contextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public TvMode TvMode {
+            get {
+                return this.tvModeField;
+            }
+            set {
+                this.tvModeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string JobNumber {
+            get {
+                return this.jobNumberField;
+            }
+            set {
+                this.jobNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("SignRequest", Order=4)]
+        public SignRequest[] SignRequest {
+            get {
+                return this.signRequestField;
+            }
+            set {
+                this.signRequestField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0")]
+    public partial class Status {
+        
+        private Result1 resultField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Result1 Result {
+            get {
+                return this.resultField;
+            }
+            set {
+                this.resultField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/SignatureService/v7.4")]
+    public partial class SignResponseOptionalOutputs {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:oasis:names:tc:dss:1.0:core:schema")]
+    public partial class Base64Signature {
+        
+        private byte[] valueField;
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="base64Binary")]
+        public byte[] Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:oasis:names:tc:dss:1.0:core:schema")]
+    public partial class SignatureObject {
+        
+        private object itemField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Base64Signature", typeof(Base64Signature), Order=0)]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/SignatureService/v7.4")]
+    public partial class SignResponse {
+        
+        private Status statusField;
+        
+        private SignResponseOptionalOutputs optionalOutputsField;
+        
+        private SignatureObject signatureObjectField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=0)]
+        public Status Status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SignResponseOptionalOutputs OptionalOutputs {
+            get {
+                return this.optionalOutputsField;
+            }
+            set {
+                this.optionalOutputsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oasis:names:tc:dss:1.0:core:schema", Order=2)]
+        public SignatureObject SignatureObject {
+            get {
+                return this.signatureObjectField;
+            }
+            set {
+                this.signatureObjectField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class SignDocumentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/SignatureService/v7.4", Order=0)]
+        public SignDocument SignDocument;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SignDocumentResponse", WrapperNamespace="http://ws.gematik.de/conn/SignatureService/v7.4", IsWrapped=true)]
+    public partial class SignDocumentResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/SignatureService/v7.4", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SignResponse")]
+        public SignResponse[] SignDocumentResponse1;
+    }
+    
+    public partial class Error {
+    }
+    
+    public partial class VerifyDocumentRequest {
+    }
+    
+    public partial class VerifyDocumentResponse1 {
+    }
+    
+    public partial class GetJobNumberRequest {
+    }
+    
+    public partial class GetJobNumberResponse1 {
+    }
+    
+    public partial class StopSignatureRequest {
+    }
+    
+    public partial class StopSignatureResponse1 {
+    }
+    
+    public partial class DocumentBaseType {
+    }
+    
+    public partial class RequestBaseType {
+    }
+    
+    public partial class AdditionalServiceInformationType {
+    }
+    
+    public partial class TrustStatusListType {
+    }
+    
+    public partial class VerifiedUnderSignaturePolicyType {
+    }
+    
+    public partial class VerifyUnderSignaturePolicyType {
+    }
+    
+    public partial class EvidenceRecordValidityType {
+    }
+    
+    public partial class DetailedSignatureReportType {
+    }
+    
+    public partial class DHKeyValueType {
+    }
+    
+    public partial class AgreementMethodType {
+    }
+    
+    public partial class SigningTimeInfoType {
+    }
+    
+    public partial class DetailType {
+    }
+    
+    public partial class ResponseBaseType {
+    }
+    
+    public partial class UpdateSignatureInstructionType {
+    }
+    
+    public partial class SPUserNoticeType {
+    }
+    
+    public partial class QualifyingPropertiesReferenceType {
+    }
+    
+    public partial class GenericTimeStampType {
+    }
+    
+    public partial class SignaturePropertiesType {
+    }
+    
+    public partial class ManifestType {
+    }
+    
+    public partial class EncryptedType {
+    }
+    
+    public partial class QualifyingPropertiesType {
+    }
+    
+    public partial class Property {
+    }
+    
+    public partial class AttributeDesignatorType {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class SignatureServicePortTypeClient : System.ServiceModel.ClientBase<SignatureServicePortType> {
+        
+        public SignatureServicePortTypeClient() {
+        }
+        
+        public SignatureServicePortTypeClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        public SignDocumentResponse SignDocument(SignDocumentRequest request) {
+            return base.Channel.SignDocument(request);
+        }
+    }
 }
