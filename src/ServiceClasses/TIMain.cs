@@ -353,8 +353,13 @@ namespace RALNOTOR.ServiceClasses
                 TIKonnektorKonfig.UserName = _paramlist[6];
                 TIKonnektorKonfig.UserPassword = _paramlist[7];
 
-                string PfxFile = _paramlist[8];
-                string PfxPassword = _paramlist[9];
+                string PfxFile = "";
+                string PfxPassword = "";
+                if (_paramlist.Length > 9)
+                {
+                    PfxFile = _paramlist[8];
+                    PfxPassword = _paramlist[9];
+                }
 
                 TIKonnektorKonfig.SetCertificate(PfxFile, PfxPassword);
 
