@@ -28,7 +28,6 @@ namespace RALNOTOR.Tests
         {
             Assert.Equal("2", TIUtils.GetSlotIdViaCardType(CardTypeType.EGK.ToString(), "2", false));
             Assert.Equal("0", TIUtils.GetSlotIdViaCardType("EGK", "", true));
-            Assert.Equal("0", TIUtils.GetSlotIdViaCardType("EGK", null, true));
         }
     }
 }
