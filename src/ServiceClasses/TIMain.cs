@@ -92,9 +92,9 @@ namespace RALNOTOR.ServiceClasses
 
             _TIKonnektorKonfig = new TIKonnektorSDS(_AppDebug);
 
-            _ProcessCommandThread = new Thread(ProcessVellaliaCommandThread);
-            _ProcessCommandThread.IsBackground = true;
-            _ProcessCommandThread.Start(_AppDebug);
+            Thread _processCommandThread = new Thread(ProcessVellaliaCommandThread);
+            _processCommandThread.IsBackground = true;
+            _processCommandThread.Start(_AppDebug);
 
             Thread _checkShutdownThread = new Thread(ProcessVellaliaCheckShutdownThread);
             _checkShutdownThread.IsBackground = true;
