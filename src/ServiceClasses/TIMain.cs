@@ -140,7 +140,7 @@ namespace RALNOTOR.ServiceClasses
             // this is required on some target systems since .net 4.6.1, otherwise
             // TLS 1.0 would be used for client authentication
             System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            System.Net.ServicePointManager.ServerCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) => { return true; };
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
 
             try
             {

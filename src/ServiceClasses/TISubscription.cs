@@ -91,6 +91,7 @@ namespace RALNOTOR.ServiceClasses
             {
                 IPAddress bindAdress = System.Net.IPAddress.Any;
                 _TcpServer = new TcpListener(bindAdress, port);
+                _TcpServer.Start();
                 _TIMain.TIAppDebug.AddDebug(DebugType.Subscription, "CETP server started.", false);
             }
             catch (Exception ex)
@@ -156,7 +157,7 @@ namespace RALNOTOR.ServiceClasses
 
         public static bool ValidateClientCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
 
         public void StartListenThread(object ThreadData)
@@ -209,15 +210,18 @@ namespace RALNOTOR.ServiceClasses
 
                                 StringBuilder sb = new StringBuilder();
                                 int i = 0;
+                                int total = 0;
 
-                                // Loop to receive all the data sent by the client.
+                                // Loop to receive all the data sent by the client: "CETP", the length of the
+                                // XML in four bytes (big-endian), then the XML.
                                 if (streamTcp.CanRead)
                                 {
                                     do
                                     {
-                                        i = streamTcp.Read(buffer, 0, buffer.Length);
-                                        sb.AppendFormat("{0}", Encoding.UTF8.GetString(buffer, 0, i));
-                                    } while (i == buffer.Length);
+                                        i = streamTcp.Read(buffer, total, buffer.Length - total);
+                                        total += i;
+                                    } while (i > 0 && (total < 8 || total < 8 + ((buffer[4] << 24) | (buffer[5] << 16) | (buffer[6] << 8) | buffer[7])));
+                                    sb.AppendFormat("{0}", Encoding.UTF8.GetString(buffer, 0, total));
 
                                     data = sb.ToString();
 
