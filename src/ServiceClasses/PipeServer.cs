@@ -43,6 +43,8 @@ namespace RALNOTOR.ServiceClasses
             // replaces the stored debug object.
             if ( _PipeThread == null )
             {
+                // A former Stop left the stop handle set; the new worker loops must not see it.
+                _mainThreadWaitHandle.Reset();
                 _PipeThread = new Thread(PipeThread);
                 _PipeThread.IsBackground = true;
                 _PipeThread.Start(PipeServerThreadData);
@@ -56,7 +58,8 @@ namespace RALNOTOR.ServiceClasses
             {
                 if ( _PipeThread != null )
                 {
-                    // The main handle is ManualReset and stays set, so every worker loop sees it.
+                    // The main handle is ManualReset and stays set until the next Start, so every
+                    // worker loop sees it.
                     // The two AutoReset handles wake the out-threads that are blocked waiting for
                     // queued items.
                     _mainThreadWaitHandle.Set();
@@ -104,13 +107,14 @@ namespace RALNOTOR.ServiceClasses
                     {
                         // The maximum instance count is numThreads (4), and both in and out
                         // buffers are 1,024,000 bytes. Message mode keeps each write as a separate
-                        // message. If creation fails, only a log entry is written and the variable
-                        // stays null, so WaitForConnection below throws.
+                        // message. If creation fails, a log entry is written and the pipe thread
+                        // ends.
                         PipeServerCommand = new System.IO.Pipes.NamedPipeServerStream(cmdPipeServerName, PipeDirection.InOut, numThreads, PipeTransmissionMode.Message, PipeOptions.Asynchronous, 1024000, 1024000, pTmpPipeSecurity);
                     }
                     catch (Exception ex)
                     {
                         _AppDebug.AddDebug(DebugType.CommonPipe, "Exception starting command pipe " + cmdPipeServerName + ": " + ex.Message);
+                        return;
                     }
                     _AppDebug.AddDebug(DebugType.CommonPipe, "New command pipe started. " + (String)cmdPipeServerName);
 
@@ -122,6 +126,8 @@ namespace RALNOTOR.ServiceClasses
                     catch (Exception ex)
                     {
                         _AppDebug.AddDebug(DebugType.CommonPipe, "Exception starting data pipe " + dataPipeServerName + ": " + ex.Message);
+                        PipeServerCommand.Close();
+                        return;
                     }
                     _AppDebug.AddDebug(DebugType.CommonPipe, "New data pipe started. " + (String)dataPipeServerName );
 
@@ -260,10 +266,9 @@ namespace RALNOTOR.ServiceClasses
                             // A9 7C, since that char takes two bytes in UTF-8. The reader on the
                             // other side of the pipe relies on this trailer to split messages.
                             Byte[] cmd = Encoding.UTF8.GetBytes(Command + "|" + Convert.ToChar(0xA9).ToString() + "|");
-                            // The returned task is not awaited, so a new write can start before
-                            // the last one has finished. The signal event below can also be set
-                            // before the bytes reach the pipe.
-                            PipeServerCommand.WriteAsync(cmd, 0, cmd.Length);
+                            // The write is synchronous, so the signal below is only set once Write
+                            // has returned.
+                            PipeServerCommand.Write(cmd, 0, cmd.Length);
                             _AppDebug.AddDebug(DebugType.OutgoingCommand, Command);
                             if (_waitHandleSignalCommand != null) { _waitHandleSignalCommand.Set(); }
                         }
@@ -272,9 +277,6 @@ namespace RALNOTOR.ServiceClasses
                     // is AutoReset, so each Set wakes this thread once.
                     _waitHandle.WaitOne();
                 }
-                // This is reached only when the loop ends normally. On an abort or an IOException
-                // the handle is left undisposed.
-                if (_waitHandleSignalCommand != null) { _waitHandleSignalCommand.Dispose(); }
             }
             catch (ThreadAbortException)
             {
@@ -283,6 +285,12 @@ namespace RALNOTOR.ServiceClasses
             catch (IOException e)
             {
                 _AppDebug.AddDebug(DebugType.CommonPipe, "Error " + e.Message );
+            }
+            finally
+            {
+                // Once this thread ends, SendCommand only logs, as before a client connected.
+                _CommandOutThread = null;
+                if (_waitHandleSignalCommand != null) { _waitHandleSignalCommand.Dispose(); }
             }
             // Close is reached on every path, and after an abort it runs a second time.
             PipeServerCommand.Close();
@@ -304,8 +312,7 @@ namespace RALNOTOR.ServiceClasses
                 {
                     Task<int> len = PipeServerCommand.ReadAsync(bRequest, 0, bRequest.Length);
                     // Result blocks this thread until the read finishes. A result of 0 ends the
-                    // inner loop, and the outer loop then reads again while the stop handle stays
-                    // unset.
+                    // inner loop; once the client has gone, the thread waits for Stop.
                     while( len.Result > 0 )
                     {
                         // Get the string from the buffer
@@ -323,6 +330,7 @@ namespace RALNOTOR.ServiceClasses
                         }
                         len = PipeServerCommand.ReadAsync(bRequest, 0, bRequest.Length);
                     }
+                    if (!PipeServerCommand.IsConnected) { _mainThreadWaitHandle.WaitOne(); }
 
                 }
             }
@@ -357,6 +365,7 @@ namespace RALNOTOR.ServiceClasses
                         _AppDebug.AddDebug(DebugType.IncomingData, tmpString);
                         len = PipeServerCommand.ReadAsync(bRequest, 0, bRequest.Length);
                     }
+                    if (!PipeServerCommand.IsConnected) { _mainThreadWaitHandle.WaitOne(); }
                 }
             }
             catch (ThreadAbortException)
@@ -412,8 +421,8 @@ namespace RALNOTOR.ServiceClasses
                         if ( Data != "" ) 
                         {
                             Byte[] cmd = Encoding.UTF8.GetBytes(Data + "|" + Convert.ToChar(0xA9).ToString() + "|");
-                            // Unlike the command pipe, this write is synchronous, so the signal
-                            // below is only set once Write has returned.
+                            // As on the command pipe, the signal below is only set once Write has
+                            // returned.
                             PipeServerCommand.Write(cmd, 0, cmd.Length);
                             _AppDebug.AddDebug(DebugType.OutgoingData, Data);
                             if (_waitHandleSignalData != null) { _waitHandleSignalData.Set(); }
@@ -421,7 +430,6 @@ namespace RALNOTOR.ServiceClasses
                     }
                     _waitHandle.WaitOne();
                 }
-                if (_waitHandleSignalData != null) { _waitHandleSignalData.Dispose(); } 
             }
             catch (ThreadAbortException)
             {
@@ -430,6 +438,12 @@ namespace RALNOTOR.ServiceClasses
             catch (IOException e)
             {
                 _AppDebug.AddDebug(DebugType.CommonPipe, "Error " + e.Message );
+            }
+            finally
+            {
+                // Once this thread ends, SendData only logs, as before a client connected.
+                _DataOutThread = null;
+                if (_waitHandleSignalData != null) { _waitHandleSignalData.Dispose(); }
             }
             PipeServerCommand.Close();
         }
