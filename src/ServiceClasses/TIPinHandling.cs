@@ -109,8 +109,8 @@ namespace RALNOTOR.ServiceClasses
             // and strRet carries the error text from GetHBACardHandle.
             if (HBAHandle == "") GetHBACardHandle(TIKonnektorKonfig, out HBAHandle, out bool isHBA, out strRet, false);
 
-            // With no HBA found, this returns the plain error text, not an ERROR^ string.
-            if (HBAHandle == "") return strRet;
+            // With no HBA found, this returns the error text as an ERROR^ string.
+            if (HBAHandle == "") return "ERROR^" + strRet;
             // This check runs only when the caller passed a handle.
             if (HBAHandle.StartsWith("ERROR")) return HBAHandle;
 

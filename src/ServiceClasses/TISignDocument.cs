@@ -51,12 +51,12 @@ namespace RALNOTOR.ServiceClasses
         private static string JobNumberGenerator()
         {
             Random rand = new Random();
-            int numb1 = rand.Next(100, 999);
+            int numb1 = rand.Next(100, 1000);
             string numb2 = "";
 
             for (int i=1; i<4; i++)
             {
-                char ch = (char)rand.Next(0x0041, 0x005A);
+                char ch = (char)rand.Next(0x0041, 0x005B);
                 numb2 = numb2 + ch.ToString();
             }
 
@@ -73,6 +73,7 @@ namespace RALNOTOR.ServiceClasses
             {
                 if (_signClient != null && _signClient.State == System.ServiceModel.CommunicationState.Faulted)
                 {
+                    _signClient.Abort();
                     _signClient = null;
                 }
 

@@ -23,16 +23,18 @@ namespace RALNOTOR.ServiceClasses
         private static VellaliaCardService.CardServicePortTypeClient _cardService = null;
 
         /// <summary>
-        /// Only the event client is disposed here. The other three references are just dropped, so
-        /// the next Get call builds new clients for all four.
+        /// Disposes and drops all four cached clients, so the next Get call builds new ones.
         /// </summary>
         public static void Finalize()
         {
             ((IDisposable)_eventService)?.Dispose();
             _eventService = null;
 
+            ((IDisposable)_kvkService)?.Dispose();
             _kvkService = null;
+            ((IDisposable)_vsdService)?.Dispose();
             _vsdService = null;
+            ((IDisposable)_cardService)?.Dispose();
             _cardService = null;
         }
 
@@ -240,14 +242,14 @@ namespace RALNOTOR.ServiceClasses
         }
         /// <summary>
         /// Returns the cached event client. A faulted channel cannot be reused in WCF, so it is
-        /// dropped and rebuilt. Configuration changes made after the first call have no effect
+        /// aborted and rebuilt. Configuration changes made after the first call have no effect
         /// until Finalize or a fault.
         /// </summary>
         public static VellaliaEventService.EventServicePortTypeClient GetEventService(TIKonnektorSDS TIKonnektorKonfig)
         {
-            // The faulted client is only dereferenced, not aborted.
             if (_eventService?.State == CommunicationState.Faulted)
             {
+                _eventService.Abort();
                 _eventService = null;
             }
             if (_eventService == null)
@@ -288,6 +290,7 @@ namespace RALNOTOR.ServiceClasses
         {
             if (_kvkService?.State == CommunicationState.Faulted)
             {
+                _kvkService.Abort();
                 _kvkService = null;
             }
             if (_kvkService == null)
@@ -328,6 +331,7 @@ namespace RALNOTOR.ServiceClasses
         {
             if (_vsdService?.State == CommunicationState.Faulted)
             {
+                _vsdService.Abort();
                 _vsdService = null;
             }
             if (_vsdService == null)
@@ -369,6 +373,7 @@ namespace RALNOTOR.ServiceClasses
         {
             if (_cardService?.State == CommunicationState.Faulted)
             {
+                _cardService.Abort();
                 _cardService = null;
             }
             if (_cardService == null)

@@ -16,7 +16,7 @@ namespace RALNOTOR.ServiceClasses
     {
         /// <summary>
         /// Cached across calls to GetCardData so the event client is built once; it is dropped and
-        /// rebuilt only after it enters the Faulted state.
+        /// taken again from TIUtils once it is faulted, or closed because TIUtils aborted it.
         /// </summary>
         static EventServicePortTypeClient myEventClient = null;
   // Parameter: CT-ID:eGK:SMC-B:KVK
@@ -26,8 +26,8 @@ namespace RALNOTOR.ServiceClasses
 
 
             // A faulted WCF channel rejects every later call, so it must be discarded before reuse
-            // rather than retried.
-            if ((myEventClient != null) && (myEventClient.State == System.ServiceModel.CommunicationState.Faulted))
+            // rather than retried. TIUtils aborts it when it builds the next one.
+            if ((myEventClient != null) && (myEventClient.State == System.ServiceModel.CommunicationState.Faulted || myEventClient.State == System.ServiceModel.CommunicationState.Closed))
             {
                 // Reset Eventclient and check again
                 myEventClient = null;
