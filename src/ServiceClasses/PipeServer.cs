@@ -116,7 +116,7 @@ namespace RALNOTOR.ServiceClasses
                         _AppDebug.AddDebug(DebugType.CommonPipe, "Exception starting command pipe " + cmdPipeServerName + ": " + ex.Message);
                         return;
                     }
-                    _AppDebug.AddDebug(DebugType.CommonPipe, "New command pipe started. " + (String)cmdPipeServerName);
+                    _AppDebug.AddDebug(DebugType.CommonPipe, "New command pipe started. " + cmdPipeServerName);
 
                     NamedPipeServerStream PipeServerData = null;
                     try
@@ -129,7 +129,7 @@ namespace RALNOTOR.ServiceClasses
                         PipeServerCommand.Close();
                         return;
                     }
-                    _AppDebug.AddDebug(DebugType.CommonPipe, "New data pipe started. " + (String)dataPipeServerName );
+                    _AppDebug.AddDebug(DebugType.CommonPipe, "New data pipe started. " + dataPipeServerName );
 
                     // The event name carries the same process ID as the pipe names. The other
                     // process must have created it, otherwise OpenExisting throws and only a log
@@ -162,7 +162,7 @@ namespace RALNOTOR.ServiceClasses
                     ThreadData CommandThreadData = new ThreadData();
                     CommandThreadData._AppDebug               = _AppDebug;
                     CommandThreadData._Main                   = (data as ThreadData)._Main;
-                    CommandThreadData._PipeCommandServer      = PipeServerCommand;
+                    CommandThreadData._PipeStream             = PipeServerCommand;
                     CommandThreadData._PipeServer             = (data as ThreadData)._PipeServer;
                     CommandThreadData._waitHandle             = _waitHandleCommandOut;
                     _CommandInThread = new Thread(CommandInThread);
@@ -176,22 +176,22 @@ namespace RALNOTOR.ServiceClasses
                     // Wait for a client to connect
                     PipeServerData.WaitForConnection();
 
-                    // A new ThreadData is needed here because the command threads still hold the
-                    // first one. Its _PipeCommandServer field carries the data pipe.
-                    CommandThreadData = new ThreadData();
-                    CommandThreadData._AppDebug               = _AppDebug;
-                    CommandThreadData._Main                   = (data as ThreadData)._Main;
-                    CommandThreadData._PipeCommandServer      = PipeServerData;
-                    CommandThreadData._PipeServer             = (data as ThreadData)._PipeServer;
-                    CommandThreadData._waitHandle             = _waitHandleDataOut;
+                    // The command threads still hold the first ThreadData, so the data threads
+                    // get their own.
+                    ThreadData DataThreadData = new ThreadData();
+                    DataThreadData._AppDebug                  = _AppDebug;
+                    DataThreadData._Main                      = (data as ThreadData)._Main;
+                    DataThreadData._PipeStream                = PipeServerData;
+                    DataThreadData._PipeServer                = (data as ThreadData)._PipeServer;
+                    DataThreadData._waitHandle                = _waitHandleDataOut;
                     _AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data pipe.");
                     _DataInThread = new Thread(DataInThread);
                     _DataInThread.IsBackground = true;
-                    _DataInThread.Start(CommandThreadData);
+                    _DataInThread.Start(DataThreadData);
 
                     _DataOutThread = new Thread(DataOutThread);
                     _DataOutThread.IsBackground = true;
-                    _DataOutThread.Start(CommandThreadData);
+                    _DataOutThread.Start(DataThreadData);
 
                     if (_waitCreatedEvent != null) { _waitCreatedEvent.Dispose();  _waitCreatedEvent = null; }
 
@@ -215,7 +215,6 @@ namespace RALNOTOR.ServiceClasses
         {
             TIDebug _AppDebug = (data as ThreadData)._AppDebug;
             TIMain  _Main     = (data as ThreadData)._Main;
-            PipeServer _PipeServer = (data as ThreadData)._PipeServer;
             EventWaitHandle _waitHandle = (data as ThreadData)._waitHandle;
 
             // The signal event is optional. If it does not exist, commands are still written but
@@ -232,13 +231,12 @@ namespace RALNOTOR.ServiceClasses
             }
 
 
-            NamedPipeServerStream PipeServerCommand = (data as ThreadData)._PipeCommandServer;
+            NamedPipeServerStream PipeServerCommand = (data as ThreadData)._PipeStream;
             int _threadId = Thread.CurrentThread.ManagedThreadId;
             _AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on command-out thread [" + _threadId.ToString() + "].");
 
             try
             {
-                byte[] bRequest = new byte[10240];
                 // WaitOne(1) polls the stop handle without blocking, so the loop runs until Stop
                 // sets it.
                 while ( _mainThreadWaitHandle.WaitOne(1) == false )
@@ -301,7 +299,7 @@ namespace RALNOTOR.ServiceClasses
             TIDebug _AppDebug = (data as ThreadData)._AppDebug;
             TIMain _Main = (data as ThreadData)._Main;
             String _lastRequest = "";
-            NamedPipeServerStream PipeServerCommand = (data as ThreadData)._PipeCommandServer;
+            NamedPipeServerStream PipeServerCommand = (data as ThreadData)._PipeStream;
             int _threadId = Thread.CurrentThread.ManagedThreadId;
             _AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on command-in thread [" + _threadId.ToString() + "].");
 
@@ -348,8 +346,7 @@ namespace RALNOTOR.ServiceClasses
         private static void DataInThread(object data)
         {
             TIDebug _AppDebug = (data as ThreadData)._AppDebug;
-            TIMain _Main = (data as ThreadData)._Main;
-            NamedPipeServerStream PipeServerCommand = (data as ThreadData)._PipeCommandServer;
+            NamedPipeServerStream PipeServerData = (data as ThreadData)._PipeStream;
             int _threadId = Thread.CurrentThread.ManagedThreadId;
             _AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data-in thread [" + _threadId.ToString() + "].");
 
@@ -358,35 +355,34 @@ namespace RALNOTOR.ServiceClasses
                 byte[] bRequest = new byte[1024];
                 while ( _mainThreadWaitHandle.WaitOne(1) == false )
                 {
-                    Task<int> len = PipeServerCommand.ReadAsync(bRequest, 0, bRequest.Length);
+                    Task<int> len = PipeServerData.ReadAsync(bRequest, 0, bRequest.Length);
                     while( len.Result > 0 )
                     {
                         string tmpString = Encoding.Default.GetString(bRequest, 0, len.Result);
                         _AppDebug.AddDebug(DebugType.IncomingData, tmpString);
-                        len = PipeServerCommand.ReadAsync(bRequest, 0, bRequest.Length);
+                        len = PipeServerData.ReadAsync(bRequest, 0, bRequest.Length);
                     }
-                    if (!PipeServerCommand.IsConnected) { _mainThreadWaitHandle.WaitOne(); }
+                    if (!PipeServerData.IsConnected) { _mainThreadWaitHandle.WaitOne(); }
                 }
             }
             catch (ThreadAbortException)
             {
-                PipeServerCommand.Close();
+                PipeServerData.Close();
             }
             catch (IOException e)
             {
                 _AppDebug.AddDebug(DebugType.CommonPipe, "Error " + e.Message );
             }
-            PipeServerCommand.Close();
+            PipeServerData.Close();
         }
 
         private static void DataOutThread(object data)
         {
             TIDebug _AppDebug = (data as ThreadData)._AppDebug;
             TIMain  _Main     = (data as ThreadData)._Main;
-            PipeServer _PipeServer = (data as ThreadData)._PipeServer;
             EventWaitHandle _waitHandle = (data as ThreadData)._waitHandle;
 
-            NamedPipeServerStream PipeServerCommand = (data as ThreadData)._PipeCommandServer;
+            NamedPipeServerStream PipeServerData = (data as ThreadData)._PipeStream;
 
             String SignalDataEventName = "SIGNAL_DATA_PIPE_RALNOTOR_" + _Main.vellaliaProcessIDAsString;
             EventWaitHandle _waitHandleSignalData = null;
@@ -404,7 +400,6 @@ namespace RALNOTOR.ServiceClasses
 
             try
             {
-                byte[] bRequest = new byte[1024];
                 while ( _mainThreadWaitHandle.WaitOne(1) == false )
                 {
                     while ( _SendData.Count > 0 )
@@ -423,7 +418,7 @@ namespace RALNOTOR.ServiceClasses
                             Byte[] cmd = Encoding.UTF8.GetBytes(Data + "|" + Convert.ToChar(0xA9).ToString() + "|");
                             // As on the command pipe, the signal below is only set once Write has
                             // returned.
-                            PipeServerCommand.Write(cmd, 0, cmd.Length);
+                            PipeServerData.Write(cmd, 0, cmd.Length);
                             _AppDebug.AddDebug(DebugType.OutgoingData, Data);
                             if (_waitHandleSignalData != null) { _waitHandleSignalData.Set(); }
                         }
@@ -433,7 +428,7 @@ namespace RALNOTOR.ServiceClasses
             }
             catch (ThreadAbortException)
             {
-                PipeServerCommand.Close();
+                PipeServerData.Close();
             }
             catch (IOException e)
             {
@@ -445,7 +440,7 @@ namespace RALNOTOR.ServiceClasses
                 _DataOutThread = null;
                 if (_waitHandleSignalData != null) { _waitHandleSignalData.Dispose(); }
             }
-            PipeServerCommand.Close();
+            PipeServerData.Close();
         }
 
         public void SendCommand(String Command)
@@ -483,12 +478,12 @@ namespace RALNOTOR.ServiceClasses
             _waitHandleDataOut.Set();
         }
         /// <summary>
-        /// Carries one pipe and its related handles into a thread start. The field named for the
-        /// command pipe also holds the data pipe for the data threads.
+        /// Carries one pipe, the command or the data pipe, and its related handles into a thread
+        /// start.
         /// </summary>
         private class ThreadData
         {
-            public NamedPipeServerStream _PipeCommandServer;
+            public NamedPipeServerStream _PipeStream;
             public TIDebug _AppDebug;
             public TIMain _Main;
             public PipeServer _PipeServer;
