@@ -13,7 +13,7 @@ namespace RALNOTOR.ServiceClasses
         /// <summary>
         /// Prüfe SMC-B PIN
         /// </summary>
-        public static string CheckSMBC(string SMBCHandle, TIKonnektorSDS TIKonnektorKonfig)
+        public static string CheckSMCB(string SMCBHandle, TIKonnektorSDS TIKonnektorKonfig)
         {
             // Stays "" when the status is VERIFIED or not one of the handled values, so callers
             // get an empty string for a ready card.
@@ -37,7 +37,7 @@ namespace RALNOTOR.ServiceClasses
             // The context, handle and PIN type together name the PIN to query. "PIN.SMC" is the
             // SMC-B PIN.
             P.Context = TIUtils.GetCardServiceContext(TIKonnektorKonfig);
-            P.CardHandle = SMBCHandle;
+            P.CardHandle = SMCBHandle;
             P.PinTyp = "PIN.SMC";
 
             VellaliaCardService.GetPinStatusResponse S;
@@ -176,17 +176,17 @@ namespace RALNOTOR.ServiceClasses
         /// <summary>
         /// Ändern der SMC-B PIN mit Aufruf des Kartenterminals
         /// </summary>
-        public static string ChangePIN(string SMBCHandle, TIKonnektorSDS TIKonnektorKonfig)
+        public static string ChangePIN(string SMCBHandle, TIKonnektorSDS TIKonnektorKonfig)
         {
             string strRet = "";
 
             // Resolves the first SMC-B when no handle is given. That lookup returns "" when none
             // is present, or an ERROR^ string.
-            if (SMBCHandle == "") SMBCHandle = GetSMCBHandle(TIKonnektorKonfig);
+            if (SMCBHandle == "") SMCBHandle = GetSMCBHandle(TIKonnektorKonfig);
 
             // No SMC-B found yields "", the same as a no-news result.
-            if (SMBCHandle == "") return "";
-            if (SMBCHandle.StartsWith("ERROR")) return SMBCHandle;
+            if (SMCBHandle == "") return "";
+            if (SMCBHandle.StartsWith("ERROR")) return SMCBHandle;
 
             VellaliaCardService.CardServicePortTypeClient CardService = null;
 
@@ -202,7 +202,7 @@ namespace RALNOTOR.ServiceClasses
             // PIN der SMC-B ändern
             VellaliaCardService.ChangePin P = new VellaliaCardService.ChangePin();
             P.Context = TIUtils.GetCardServiceContext(TIKonnektorKonfig);
-            P.CardHandle = SMBCHandle;
+            P.CardHandle = SMCBHandle;
             P.PinTyp = "PIN.SMC";
 
             VellaliaCardService.PinResponseType R;
@@ -248,15 +248,15 @@ namespace RALNOTOR.ServiceClasses
         /// <summary>
         /// Freischalten der SMC-B PIN mit Aufruf des Kartenterminals
         /// </summary>
-        public static string VerifyPIN(string SMBCHandle, TIKonnektorSDS TIKonnektorKonfig)
+        public static string VerifyPIN(string SMCBHandle, TIKonnektorSDS TIKonnektorKonfig)
         {
             string strRet = "";
 
             // Same handle resolution and early returns as ChangePIN.
-            if (SMBCHandle == "") SMBCHandle = GetSMCBHandle(TIKonnektorKonfig);
+            if (SMCBHandle == "") SMCBHandle = GetSMCBHandle(TIKonnektorKonfig);
 
-            if (SMBCHandle == "") return "";
-            if (SMBCHandle.StartsWith("ERROR")) return SMBCHandle;
+            if (SMCBHandle == "") return "";
+            if (SMCBHandle.StartsWith("ERROR")) return SMCBHandle;
 
             VellaliaCardService.CardServicePortTypeClient CardService = null;
 
@@ -272,7 +272,7 @@ namespace RALNOTOR.ServiceClasses
             // PIN der SMC-B verifizieren
             VellaliaCardService.VerifyPin P = new VellaliaCardService.VerifyPin();
             P.Context = TIUtils.GetCardServiceContext(TIKonnektorKonfig);
-            P.CardHandle = SMBCHandle;
+            P.CardHandle = SMCBHandle;
             P.PinTyp = "PIN.SMC";
 
             VellaliaCardService.PinResponseType R;
@@ -317,15 +317,15 @@ namespace RALNOTOR.ServiceClasses
         /// <summary>
         /// Entsperren der SMC-B PIN mit Aufruf des Kartenterminals
         /// </summary>
-        public static string UnblockPIN(string SMBCHandle, TIKonnektorSDS TIKonnektorKonfig)
+        public static string UnblockPIN(string SMCBHandle, TIKonnektorSDS TIKonnektorKonfig)
         {
             string strRet = "";
 
             // Same handle resolution and early returns as ChangePIN.
-            if (SMBCHandle == "") SMBCHandle = GetSMCBHandle(TIKonnektorKonfig);
+            if (SMCBHandle == "") SMCBHandle = GetSMCBHandle(TIKonnektorKonfig);
 
-            if (SMBCHandle == "") return "";
-            if (SMBCHandle.StartsWith("ERROR")) return SMBCHandle;
+            if (SMCBHandle == "") return "";
+            if (SMCBHandle.StartsWith("ERROR")) return SMCBHandle;
 
             VellaliaCardService.CardServicePortTypeClient CardService = null;
 
@@ -341,7 +341,7 @@ namespace RALNOTOR.ServiceClasses
             // Entsperren SM-B
             VellaliaCardService.UnblockPin P = new VellaliaCardService.UnblockPin();
             P.Context = TIUtils.GetCardServiceContext(TIKonnektorKonfig);
-            P.CardHandle = SMBCHandle;
+            P.CardHandle = SMCBHandle;
             P.PinTyp = "PIN.SMC";
 
             VellaliaCardService.PinResponseType R;

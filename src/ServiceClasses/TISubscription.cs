@@ -160,10 +160,10 @@ namespace RALNOTOR.ServiceClasses
             return sslPolicyErrors == SslPolicyErrors.None;
         }
 
-        public void StartListenThread(object ThreadData)
+        public void StartListenThread(object threadData)
         {
-            TcpListener tcpServer = (ThreadData as ThreadData).TcpServer;
-            TIDebug appDebug = (ThreadData as ThreadData).AppDebug;
+            TcpListener tcpServer = (threadData as ThreadData).TcpServer;
+            TIDebug appDebug = (threadData as ThreadData).AppDebug;
 
             Byte[] buffer = new Byte[1024000];
             string data = null;
@@ -177,7 +177,7 @@ namespace RALNOTOR.ServiceClasses
 
                 tcpServer.Start();
 
-                (ThreadData as ThreadData).startWaitHandle.Set();
+                (threadData as ThreadData).startWaitHandle.Set();
 
                 while (true)
                 {
@@ -304,9 +304,9 @@ namespace RALNOTOR.ServiceClasses
 
                 try
                 {
-                    SubscribeResponse subscrobeResp = client.Subscribe(subScribe);
-                    string SubscriptionID = subscrobeResp.SubscriptionID;
-                    string SubScriptionstatus = subscrobeResp.Status.Result;
+                    SubscribeResponse subscribeResp = client.Subscribe(subScribe);
+                    string SubscriptionID = subscribeResp.SubscriptionID;
+                    string SubScriptionstatus = subscribeResp.Status.Result;
 
                     lSubscriptions.Add(SubscriptionID);
                 }
@@ -337,9 +337,9 @@ namespace RALNOTOR.ServiceClasses
                 {
                     subScribe.Subscription.Topic = s;
 
-                    SubscribeResponse subscrobeResp = client.Subscribe(subScribe);
-                    string SubscriptionID = subscrobeResp.SubscriptionID;
-                    string SubScriptionstatus = subscrobeResp.Status.Result;
+                    SubscribeResponse subscribeResp = client.Subscribe(subScribe);
+                    string SubscriptionID = subscribeResp.SubscriptionID;
+                    string SubScriptionstatus = subscribeResp.Status.Result;
 
                     lSubscriptions.Add(SubscriptionID);
                 }
@@ -417,7 +417,7 @@ namespace RALNOTOR.ServiceClasses
             if (Message.Substring(0, 4) == "CETP")
             {
                 string OrigXML = Message.Substring(8, Message.Length - 8);
-                string sMessageID = "";
+                string sTopic = "";
 
                 Dictionary<string, string> Parameter = null;
 
@@ -429,7 +429,7 @@ namespace RALNOTOR.ServiceClasses
 
                     XmlElement root = OriginalXml.DocumentElement;
 
-                    sMessageID = TIXmlService.GetSingleNodeValue("Topic", root);
+                    sTopic = TIXmlService.GetSingleNodeValue("Topic", root);
 
                     Parameter = new Dictionary<string, string>();
 
@@ -448,7 +448,7 @@ namespace RALNOTOR.ServiceClasses
                     _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Error parsing CETP message: " + ex.Message, false);
                     return;
                 }
-                string topic = sMessageID;
+                string topic = sTopic;
                 if (topic.Length > 11)
                 {
                     if (topic.Substring(0, 11) == "NETWORK/VPN")
@@ -549,32 +549,32 @@ namespace RALNOTOR.ServiceClasses
                         break;
 
                     case "NETWORK/VPN":
-                        _TIMain.TIOffline = sMessageID.EndsWith("DOWN");
-                        string sRet = TIUtils.GetNetworkVPNInfoText(sMessageID);
+                        _TIMain.TIOffline = sTopic.EndsWith("DOWN");
+                        string sRet = TIUtils.GetNetworkVPNInfoText(sTopic);
                         if (sRet != "")
                         {
-                            _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Network status changed: " + sMessageID, false);
+                            _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Network status changed: " + sTopic, false);
                             _TIMain.SendCommandToVellalia("STATUS^" + (_TIMain.TIOffline ? "0" : "1") + "^" + sRet);
                         }
                         break;
                     case "OPERATIONAL_STATE/":
-                        if (_TIMain.TIOffline && (sMessageID.EndsWith("/EC_FW_Not_Valid_Status_Blocked") |
-                                                    sMessageID.EndsWith("/EC_No_VPN_TI_Connection") |
-                                                    sMessageID.EndsWith("/EC_No_VPN_SIS_Connection") |
-                                                    sMessageID.EndsWith("/EC_No_Online_Connection") |
-                                                    sMessageID.EndsWith("/EC_IP_Adresses_Not_Available") |
-                                                    sMessageID.EndsWith("/EC_CRL_Out_Of_Date") |
-                                                    sMessageID.EndsWith("/EC_Firewall_Not_Reliable") |
-                                                    sMessageID.EndsWith("/EC_Random_Generator_Not_Reliable") |
-                                                    sMessageID.EndsWith("/EC_Secure_KeyStore_Not_Available") |
-                                                    sMessageID.EndsWith("/EC_Security_Log_Not_Writable") |
-                                                    sMessageID.EndsWith("/EC_Software_Integrity_Check_Failed") |
-                                                    sMessageID.EndsWith("/EC_Time_Difference_Intolerable") |
-                                                    sMessageID.EndsWith("/EC_Time_Sync_Pending_Critical") |
-                                                    sMessageID.EndsWith("/EC_TSL_Trust_Anchor_Out_Of_Date") |
-                                                    sMessageID.EndsWith("/EC_TSL_Out_Of_Date_Beyond_Grace_Period")))
+                        if (_TIMain.TIOffline && (sTopic.EndsWith("/EC_FW_Not_Valid_Status_Blocked") |
+                                                    sTopic.EndsWith("/EC_No_VPN_TI_Connection") |
+                                                    sTopic.EndsWith("/EC_No_VPN_SIS_Connection") |
+                                                    sTopic.EndsWith("/EC_No_Online_Connection") |
+                                                    sTopic.EndsWith("/EC_IP_Adresses_Not_Available") |
+                                                    sTopic.EndsWith("/EC_CRL_Out_Of_Date") |
+                                                    sTopic.EndsWith("/EC_Firewall_Not_Reliable") |
+                                                    sTopic.EndsWith("/EC_Random_Generator_Not_Reliable") |
+                                                    sTopic.EndsWith("/EC_Secure_KeyStore_Not_Available") |
+                                                    sTopic.EndsWith("/EC_Security_Log_Not_Writable") |
+                                                    sTopic.EndsWith("/EC_Software_Integrity_Check_Failed") |
+                                                    sTopic.EndsWith("/EC_Time_Difference_Intolerable") |
+                                                    sTopic.EndsWith("/EC_Time_Sync_Pending_Critical") |
+                                                    sTopic.EndsWith("/EC_TSL_Trust_Anchor_Out_Of_Date") |
+                                                    sTopic.EndsWith("/EC_TSL_Out_Of_Date_Beyond_Grace_Period")))
                         {
-                            _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Operational state changed at offline mode: " + sMessageID, false);
+                            _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Operational state changed at offline mode: " + sTopic, false);
                             _TIMain.SendCommandToVellalia("ERROR^" + GetDicValue(Parameter, "Bedeutung"));
                         }
                         break;

@@ -272,12 +272,12 @@ namespace RALNOTOR.ServiceClasses
             // when it returns non-empty text.
             if (gstrHandle_SMCB != "")
             {
-                string lstrMsg = TIPinHandling.CheckSMBC(gstrHandle_SMCB, TIKonnektorKonfig);
+                string lstrMsg = TIPinHandling.CheckSMCB(gstrHandle_SMCB, TIKonnektorKonfig);
                 if (lstrMsg != "")
                 {
                     MainTI.SendCommandToVellalia(lstrMsg);
                 }
-                // The state is read again after CheckSMBC, so the order matters: check first, then
+                // The state is read again after CheckSMCB, so the order matters: check first, then
                 // change an invalid PIN, then verify if it became or already was verifiable.
                 if (TIKonnektorKonfig.StateReady == KonnektorState.OnlinePinInvalid)
                 {
