@@ -760,7 +760,7 @@ namespace RALNOTOR.ServiceClasses
             }
             return lRetStr;
         }
-        #endregion Parameter
+        #endregion Funktionen
 
 
     }

@@ -527,11 +527,11 @@ namespace RALNOTOR.ServiceClasses
                 if (_paramlist.Length > 1)
                 {
                     string mail;
-                    string name;
-                    if (!TIVerzeichnisDienst.LookupMailForIK(_paramlist[1], TIKonnektorKonfig, out mail, out name))
+                    string error;
+                    if (!TIVerzeichnisDienst.LookupMailForIK(_paramlist[1], TIKonnektorKonfig, out mail, out error))
                         mail = "";
 
-                    string res = "LOOKUPMAILFORIKRESULT^" + mail + "^" + name;
+                    string res = "LOOKUPMAILFORIKRESULT^" + mail + "^" + error;
                     SendCommandToVellalia(res);
                     return;
                 }

@@ -51,18 +51,18 @@ namespace RALNOTOR.ServiceClasses
         private static string JobNumberGenerator()
         {
             Random rand = new Random();
-            int numb1 = rand.Next(100, 1000);
-            string numb2 = "";
+            int number = rand.Next(100, 1000);
+            string jobNumber = "";
 
             for (int i=1; i<4; i++)
             {
                 char ch = (char)rand.Next(0x0041, 0x005B);
-                numb2 = numb2 + ch.ToString();
+                jobNumber = jobNumber + ch.ToString();
             }
 
-            numb2 = numb2 + "-" + numb1.ToString();
+            jobNumber = jobNumber + "-" + number.ToString();
 
-            return numb2;
+            return jobNumber;
         }
 
         public static bool SignXMLDocument(string aInXMLDocument, string aOutFileName, TIKonnektorSDS TIKonnektorKonfig, out string ErrorMsg)

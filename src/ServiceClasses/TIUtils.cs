@@ -79,7 +79,6 @@ namespace RALNOTOR.ServiceClasses
             }
             else if( TIKonnektorKonfig.ConnectionMode == TIConnectionMode.TI_CONN_TLS_CRED )
             {
-                binding.Security.Mode = BasicHttpSecurityMode.Transport;
                 binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
             }
             else

@@ -92,12 +92,10 @@ namespace RALNOTOR.ServiceClasses
             _err = "";
             try
             {
-                Boolean Result = true;
-                var filter = _filter;
                 var searchBase = "dc=data,dc=vzd";
                 var Collector = "";
 
-                SearchRequest request = new SearchRequest(searchBase, filter, SearchScope.Subtree, "mail", "cn", "l", "street", "postalCode", "sn", "givenName");
+                SearchRequest request = new SearchRequest(searchBase, _filter, SearchScope.Subtree, "mail", "cn", "l", "street", "postalCode", "sn", "givenName");
                 SearchResponse response = (SearchResponse)getConnection(TIKonnektorKonfig).SendRequest(request);
 
                 if (response != null)
@@ -181,7 +179,7 @@ namespace RALNOTOR.ServiceClasses
                 }
 
                 _searchresult = Collector;
-                return Result;
+                return true;
             }
             catch (System.Exception E)
             {
@@ -201,7 +199,6 @@ namespace RALNOTOR.ServiceClasses
             error = "";
             try
             {
-                Boolean Result = true;
                 var filter = "(&(domainID=" + EscapeLdapFilterValue(IK) + ")(entryType=5)(mail=*))";
                 var searchBase = "dc=data,dc=vzd";
                 var Collector = "";
@@ -233,7 +230,7 @@ namespace RALNOTOR.ServiceClasses
                 }
 
                 Mail = Collector;
-                return Result;
+                return true;
             }
             catch (System.Exception E)
             {

@@ -19,8 +19,8 @@ namespace RALNOTOR.ServiceClasses
         /// taken again from TIUtils once it is faulted, or closed because TIUtils aborted it.
         /// </summary>
         static EventServicePortTypeClient myEventClient = null;
-  // Parameter: CT-ID:eGK:SMC-B:KVK
-  public static string GetCardData(TIKonnektorSDS TIKonnektorKonfig)
+        // Parameter: CT-ID:eGK:SMC-B:KVK
+        public static string GetCardData(TIKonnektorSDS TIKonnektorKonfig)
         {
             string result = "";
 
