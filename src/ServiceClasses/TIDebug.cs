@@ -15,10 +15,10 @@ namespace RALNOTOR.ServiceClasses
         /// The boxes and queue are static. Each new instance replaces the targets and starts
         /// another drain thread on the same queue.
         /// </summary>
-        private static TextBox _CommonDebugTextBlock = null;
-        private static TextBox _IncomingDataTextBlock = null;
-        private static TextBox _OutgoingDataTextBlock = null;
-        private static TextBox _CommandTextBlock = null;
+        private static TextBox _CommonDebugTextBox = null;
+        private static TextBox _IncomingDataTextBox = null;
+        private static TextBox _OutgoingDataTextBox = null;
+        private static TextBox _CommandTextBox = null;
         private static TextBox _Exception = null;
         private static TextBox _Subscription = null;
         private static TextBox _Cards = null;
@@ -43,12 +43,12 @@ namespace RALNOTOR.ServiceClasses
             public string Text { get { return _Text; } }
         }
 
-        public TIDebug(TextBox pCommonDebugTextBlock, TextBox pCommandTextBlock, TextBox pIncomingDataTextBlock, TextBox pOutgoingDataTextBlock, TextBox pException, TextBox pSubscription, TextBox pCards, TextBox pCommonApp)
+        public TIDebug(TextBox pCommonDebugTextBox, TextBox pCommandTextBox, TextBox pIncomingDataTextBox, TextBox pOutgoingDataTextBox, TextBox pException, TextBox pSubscription, TextBox pCards, TextBox pCommonApp)
         {
-            _CommonDebugTextBlock = pCommonDebugTextBlock;
-            _CommandTextBlock = pCommandTextBlock;
-            _IncomingDataTextBlock = pIncomingDataTextBlock;
-            _OutgoingDataTextBlock = pOutgoingDataTextBlock;
+            _CommonDebugTextBox = pCommonDebugTextBox;
+            _CommandTextBox = pCommandTextBox;
+            _IncomingDataTextBox = pIncomingDataTextBox;
+            _OutgoingDataTextBox = pOutgoingDataTextBox;
             _Exception = pException;
             _Subscription = pSubscription;
             _Cards = pCards;
@@ -132,26 +132,26 @@ namespace RALNOTOR.ServiceClasses
             switch (Debug)
             {
                 case DebugType.CommonPipe:
-                    if (_CommonDebugTextBlock != null)
-                        _CommonDebugTextBlock.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
+                    if (_CommonDebugTextBox != null)
+                        _CommonDebugTextBox.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
                     break;
                 case DebugType.IncomingData:
-                    if (_IncomingDataTextBlock != null)
-                        _IncomingDataTextBlock.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
+                    if (_IncomingDataTextBox != null)
+                        _IncomingDataTextBox.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
                     break;
                 case DebugType.OutgoingData:
-                    if (_OutgoingDataTextBlock != null)
-                        _OutgoingDataTextBlock.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
+                    if (_OutgoingDataTextBox != null)
+                        _OutgoingDataTextBox.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
                     break;
                 case DebugType.IncommingCommand:
-                    if (_CommandTextBlock != null)
-                        _CommandTextBlock.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
+                    if (_CommandTextBox != null)
+                        _CommandTextBox.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
                     break;
                 // Incoming and outgoing commands share one box. OnDebugDaten adds a direction
                 // prefix.
                 case DebugType.OutgoingCommand:
-                    if (_CommandTextBlock != null)
-                        _CommandTextBlock.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
+                    if (_CommandTextBox != null)
+                        _CommandTextBox.Dispatcher.Invoke(Delegate, new object[] { Debug, Text });
                     break;
                 case DebugType.Exception:
                     if (_Exception != null)
@@ -182,43 +182,43 @@ namespace RALNOTOR.ServiceClasses
             switch (Debug)
             {
                 case DebugType.CommonPipe:
-                    if (_CommonDebugTextBlock != null)
+                    if (_CommonDebugTextBox != null)
                     {
-                        _CommonDebugTextBlock.AppendText(Text);
-                        _CommonDebugTextBlock.SelectionStart = _CommonDebugTextBlock.Text.Length;
-                        _CommonDebugTextBlock.ScrollToEnd();
+                        _CommonDebugTextBox.AppendText(Text);
+                        _CommonDebugTextBox.SelectionStart = _CommonDebugTextBox.Text.Length;
+                        _CommonDebugTextBox.ScrollToEnd();
                     }
                     break;
                 case DebugType.IncomingData:
-                    if (_IncomingDataTextBlock != null)
+                    if (_IncomingDataTextBox != null)
                     {
-                        _IncomingDataTextBlock.AppendText(Text);
-                        _IncomingDataTextBlock.SelectionStart = _IncomingDataTextBlock.Text.Length;
-                        _IncomingDataTextBlock.ScrollToEnd();
+                        _IncomingDataTextBox.AppendText(Text);
+                        _IncomingDataTextBox.SelectionStart = _IncomingDataTextBox.Text.Length;
+                        _IncomingDataTextBox.ScrollToEnd();
                     }
                     break;
                 case DebugType.OutgoingData:
-                    if (_OutgoingDataTextBlock != null)
+                    if (_OutgoingDataTextBox != null)
                     {
-                        _OutgoingDataTextBlock.AppendText(Text);
-                        _OutgoingDataTextBlock.SelectionStart = _OutgoingDataTextBlock.Text.Length;
-                        _OutgoingDataTextBlock.ScrollToEnd();
+                        _OutgoingDataTextBox.AppendText(Text);
+                        _OutgoingDataTextBox.SelectionStart = _OutgoingDataTextBox.Text.Length;
+                        _OutgoingDataTextBox.ScrollToEnd();
                     }
                     break;
                 case DebugType.IncommingCommand:
-                    if (_CommandTextBlock != null)
+                    if (_CommandTextBox != null)
                     {
-                        _CommandTextBlock.AppendText("\nIncoming: " + Text);
-                        _CommandTextBlock.SelectionStart = _CommandTextBlock.Text.Length;
-                        _CommandTextBlock.ScrollToEnd();
+                        _CommandTextBox.AppendText("\nIncoming: " + Text);
+                        _CommandTextBox.SelectionStart = _CommandTextBox.Text.Length;
+                        _CommandTextBox.ScrollToEnd();
                     }
                     break;
                 case DebugType.OutgoingCommand:
-                    if (_CommandTextBlock != null)
+                    if (_CommandTextBox != null)
                     {
-                        _CommandTextBlock.AppendText("\nOutgoing: " + Text);
-                        _CommandTextBlock.SelectionStart = _CommandTextBlock.Text.Length;
-                        _CommandTextBlock.ScrollToEnd();
+                        _CommandTextBox.AppendText("\nOutgoing: " + Text);
+                        _CommandTextBox.SelectionStart = _CommandTextBox.Text.Length;
+                        _CommandTextBox.ScrollToEnd();
                     }
                     break;
                 case DebugType.Exception:
