@@ -175,8 +175,6 @@ namespace RALNOTOR.ServiceClasses
                 System.Net.ServicePointManager.Expect100Continue = true;
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
-                tcpServer.Start();
-
                 (threadData as ThreadData).startWaitHandle.Set();
 
                 while (true)
