@@ -36,7 +36,6 @@ namespace RALNOTOR.ServiceClasses
             PipeServer.ThreadData PipeServerThreadData = new ThreadData();
             PipeServerThreadData._AppDebug = AppDebug;
             PipeServerThreadData._Main = Main;
-            PipeServerThreadData._PipeServer = this;
             PipeServerThreadData._waitHandle = _mainThreadWaitHandle;
 
             // Only one pipe thread is started per instance. Calling Start again while running only
@@ -163,7 +162,6 @@ namespace RALNOTOR.ServiceClasses
                     CommandThreadData._AppDebug               = _AppDebug;
                     CommandThreadData._Main                   = (data as ThreadData)._Main;
                     CommandThreadData._PipeStream             = PipeServerCommand;
-                    CommandThreadData._PipeServer             = (data as ThreadData)._PipeServer;
                     CommandThreadData._waitHandle             = _waitHandleCommandOut;
                     _CommandInThread = new Thread(CommandInThread);
                     _CommandInThread.IsBackground = true;
@@ -182,7 +180,6 @@ namespace RALNOTOR.ServiceClasses
                     DataThreadData._AppDebug                  = _AppDebug;
                     DataThreadData._Main                      = (data as ThreadData)._Main;
                     DataThreadData._PipeStream                = PipeServerData;
-                    DataThreadData._PipeServer                = (data as ThreadData)._PipeServer;
                     DataThreadData._waitHandle                = _waitHandleDataOut;
                     _AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data pipe.");
                     _DataInThread = new Thread(DataInThread);
@@ -486,7 +483,6 @@ namespace RALNOTOR.ServiceClasses
             public NamedPipeServerStream _PipeStream;
             public TIDebug _AppDebug;
             public TIMain _Main;
-            public PipeServer _PipeServer;
             public EventWaitHandle _waitHandle;
         }
     }
